@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Globalization;
 using System.Data.Odbc;
-using NetCatResources;
 using NetCat;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms;
@@ -459,6 +458,8 @@ namespace WindowsApplication27
             this.gbcPNR,
             this.gbcSizeOrder,
             this.gbcAusverkauft,
+            this.gbcListIDPnr,
+            this.gbcKbnrPnr,
             this.gbcFixprice});
             this.gbgPNROverview.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("gbgPNROverview.ImeMode")));
             this.gbgPNROverview.ListBoxSelectionMode = System.Windows.Forms.SelectionMode.One;
@@ -1169,8 +1170,8 @@ namespace WindowsApplication27
         {
             string attributeValue = "";
 
-            if (this.gbgKBNR.CurrentCell.RowIndex != gbgKBNR.Model.RowCount) // pokud nejsem v nove radce gridu
-                if (gbgKBNR[gbgKBNR.CurrentCell.RowIndex, 1].CellValue.ToString().Length != 0)
+            if (this.gbgKBNR.CurrentCell.RowIndex != gbgKBNR.Model.RowCount // pokud nejsem v nove radce gridu
+                && gbgKBNR[gbgKBNR.CurrentCell.RowIndex, 1].CellValue.ToString().Length != 0)
                 {
                     // p ro Kbnr nastavit ID
                     attributeValue = SFUtils.GetCurrentGridRowColumn(gbgKBNR, "Kbnr") as string;
