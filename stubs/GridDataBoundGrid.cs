@@ -201,8 +201,7 @@ namespace Syncfusion.Windows.Forms.Grid
             // follows the current record.
             if (CurrentCell.rowIndex > Model.RowCount)
                 CurrentCell.rowIndex = Model.RowCount;
-            if (!addingNew && CurrentCell.rowIndex <= Binder.RecordCount && manager.Position != CurrentCell.rowIndex - 1)
-                manager.Position = CurrentCell.rowIndex - 1;
+            Binder.SetCurrentPosition(CurrentCell.rowIndex - 1, true);
             Invalidate();
         }
 
@@ -308,8 +307,7 @@ namespace Syncfusion.Windows.Forms.Grid
                 EndRecordEdit();
             CurrentCell.rowIndex = Math.Min(row, Model.RowCount);
             CurrentCell.colIndex = col;
-            if (CurrentCell.rowIndex <= Binder.RecordCount)
-                Manager.Position = CurrentCell.rowIndex - 1;
+            Binder.SetCurrentPosition(CurrentCell.rowIndex - 1, true);
             Invalidate();
             if (CurrentCellMoved != null)
                 CurrentCellMoved(this, new GridCurrentCellMovedEventArgs());
