@@ -884,8 +884,8 @@ namespace WindowsApplication27
 
             try
             {
-                // Int32.Parse throws on non-digits or on values outside the Int32 range. The
-                // finally block catches nothing, so the exception leaves this handler.
+                // Int32.Parse throws on non-digits or on values outside the Int32 range; the catch
+                // below handles that.
                 tempPage = Int32.Parse(tb.Text);
                 if (tb.Name.ToString() == tbPage.Name) // tbPage is changed 
                 {
@@ -899,6 +899,11 @@ namespace WindowsApplication27
                     currentPicture = tempPage;
                     this.CurrentListPicture = tempPage;
                 }
+            }
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+            {
+                // Not a number: the filter stays as it was and the box shows it again.
+                tb.Text = (tb.Name == tbPage.Name ? currentPage : currentPicture).ToString();
             }
             finally
             {
@@ -983,11 +988,12 @@ namespace WindowsApplication27
             GridCurrentCell gcc = gbgKBNR.CurrentCell;
 
             // A current row index equal to RowCount is the grid's empty append row. A new entry
-            // gets the current list id written into its column 9 before the user fills it in.
+            // gets the current list id written into its ListID field before the user fills it in;
+            // the grid shows no column for it.
             if (gcc.RowIndex == gbgKBNR.Model.RowCount) // nova radka, chci nastavit ListId
             {
                 gbgKBNR.Binder.BeginEdit();
-                gbgKBNR[gcc.RowIndex, 9].CellValue = currentListId;
+                ((DataRowView) gbgKBNR.BindingContext[gbgKBNR.DataSource, gbgKBNR.DataMember].Current)["ListID"] = currentListId;
             }
         }
 
@@ -1197,12 +1203,12 @@ namespace WindowsApplication27
 
         private void loadPnrDetail()
         {
-            // Int32.MinValue remains when the current row is the append row, which has no PnrID
-            // yet.
+            // Int32.MinValue remains when the current row is the append row, or a new row left
+            // before a PNR was typed: neither has a PnrID yet.
             int attributeValue = Int32.MinValue;
 
             if (this.gbgPNROverview.CurrentCell.RowIndex != gbgPNROverview.Model.RowCount) // pokud nejsem v nove radce gridu
-               attributeValue = (int)SFUtils.GetCurrentGridRowColumn(gbgPNROverview, "PnrID");
+               attributeValue = SFUtils.GetCurrentGridRowColumn(gbgPNROverview, "PnrID") as int? ?? Int32.MinValue;
         }
 
         #endregion

@@ -117,12 +117,18 @@ namespace WindowsApplication27
                 if (keyCode == Keys.Down)
                 {
                     rowIndex = grid.CurrentCell.RowIndex + 1;
+                    // Like PageDown, Down never goes past the grid's row count.
+                    if (rowIndex > grid.Model.RowCount)
+                        rowIndex = grid.Model.RowCount;
                     grid.CurrentCell.MoveTo(rowIndex, 0, MoveToOptions);
                     grid.Binder.SetCurrentPosition(rowIndex - headerRowCount, true);
                 }
                 if (keyCode == Keys.Up)
                 {
                     rowIndex = grid.CurrentCell.RowIndex - 1;
+                    // Like PageUp, Up never goes above the first data row.
+                    if (rowIndex < headerRowCount)
+                        rowIndex = headerRowCount;
                     grid.CurrentCell.MoveTo(rowIndex, 0, MoveToOptions);
                     grid.Binder.SetCurrentPosition(rowIndex - headerRowCount, true);
                 }

@@ -39,6 +39,7 @@ namespace WindowsApplication27
                 Columns.Add("Werbeflaeche", typeof(int));
                 Columns.Add("Shop", typeof(string));
                 Columns.Add("KbnrText", typeof(string));
+                Columns.Add("ListID", typeof(int));
             }
 
             public void AddListRow(string kbnr, string suffix, int bestellSet, int page, int picture, int werbeflaeche, string shop, string kbnrText)

@@ -78,6 +78,11 @@ namespace WindowsApplication27.Tests
                 ShownForm.Raise(picture, "OnLeave", EventArgs.Empty);
                 Assert.Equal(0, f.Panel.CurrentListPicture);
                 Assert.Equal("0", picture.Text);
+
+                page.Text = "abc";
+                ShownForm.Raise(page, "OnLeave", EventArgs.Empty);
+                Assert.Equal(4, f.Panel.CurrentListPage);
+                Assert.Equal("4", page.Text);
             }
         }
 
@@ -112,6 +117,7 @@ namespace WindowsApplication27.Tests
                 DataTable list = ShownForm.Table(f.Kbnr);
                 Assert.Equal(4, list.Rows.Count);
                 Assert.Equal("4444", list.Rows[3]["Kbnr"]);
+                Assert.Equal(1, list.Rows[3]["ListID"]);
                 Assert.Equal(5, f.Kbnr.Model.RowCount);
             }
         }
@@ -158,12 +164,19 @@ namespace WindowsApplication27.Tests
         }
 
         [Fact]
-        public void PnrDoubleClick_ReadsThePnrIdOfARecord_AndNothingOnTheAppendRow()
+        public void PnrDoubleClick_ReadsThePnrIdOfARecord_AndNothingWhereThereIsNone()
         {
             using (ShownForm f = new ShownForm())
             {
                 f.Pnr.Focus();
                 ShownForm.DoubleClick(f.Pnr, 1, 1);
+                ShownForm.DoubleClick(f.Pnr, 2, 1);
+                Assert.Equal(2, f.Pnr.CurrentCell.RowIndex);
+
+                // Left before a PNR was typed, the new row is kept without a PnrID.
+                f.Pnr.CurrentCell.CancelEdit();
+                Assert.True(f.Pnr.CurrentCell.MoveTo(1, 1, NoOptions));
+                Assert.Equal(DBNull.Value, ShownForm.Table(f.Pnr).Rows[1]["PnrID"]);
                 ShownForm.DoubleClick(f.Pnr, 2, 1);
                 Assert.Equal(2, f.Pnr.CurrentCell.RowIndex);
             }
