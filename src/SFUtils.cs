@@ -10,7 +10,7 @@ namespace WindowsApplication27
 	public class SFUtils
 	{
         private const GridSetCurrentCellOptions MoveToOptions = (GridSetCurrentCellOptions)135;
-        private const GridFindTextOptions FindOptions = (GridFindTextOptions)38;
+        private const GridFindTextOptions FindOptions = GridFindTextOptions.MatchWholeCell | GridFindTextOptions.ColumnOnly | GridFindTextOptions.SearchUp;
 
         /// <summary>
         /// If the current row sits at a nested level, reads the column from its parent record,
