@@ -165,22 +165,22 @@ namespace WindowsApplication27
 			string separator = Thread.CurrentThread.CurrentCulture.DateTimeFormat.DateSeparator;
 			string sDate = Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortDatePattern;
 
-            string[] dateController = new string[3];
+            string[] dateParts = new string[3];
 
 			int nPos;
             nPos = sDate.IndexOf(separator);
-            dateController[0] = sDate.Substring(0, nPos);
+            dateParts[0] = sDate.Substring(0, nPos);
             sDate = sDate.Remove(0, nPos + 1);
 
             nPos = sDate.IndexOf(separator);
-            dateController[1] = sDate.Substring(0, nPos);
+            dateParts[1] = sDate.Substring(0, nPos);
             sDate = sDate.Remove(0, nPos + 1);
 
-            dateController[2] = sDate.Substring(0);
+            dateParts[2] = sDate.Substring(0);
 
 			string retDateMask="";
 
-            foreach (string element in dateController)
+            foreach (string element in dateParts)
                 if (element.Length > 2)
                     retDateMask += "/####";
                 else
@@ -199,20 +199,13 @@ namespace WindowsApplication27
         /// </summary>
         public static bool FindRecordInGrid(string value, int iColumn, GridDataBoundGrid grid)
         {
-            GridFindReplaceDialogSink drillDownSink = new GridFindReplaceDialogSink(grid);
+            GridFindReplaceDialogSink findSink = new GridFindReplaceDialogSink(grid);
             GridFindReplaceEventArgs args;
-            object currentCell = null;
+            object startCell = GridRangeInfo.Cell(grid.Model.RowCount, iColumn);
 
-            currentCell = GridRangeInfo.Cell(grid.Model.RowCount, iColumn);
+            args = new GridFindReplaceEventArgs(value, "", FindOptions, startCell);
 
-            args = new GridFindReplaceEventArgs(value, "", FindOptions, currentCell);
-
-            bool result = false;
-
-            if (drillDownSink.Find(args) != null)
-                result = true;
-
-            return result;
+            return findSink.Find(args) != null;
         }
 	}
 }
