@@ -19,7 +19,7 @@ namespace WindowsApplication27
         public System.Windows.Forms.Panel PanelFiltr;
         private System.Data.DataTable dtPnr;
         private System.Windows.Forms.Label lblPage;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblPicture;
         private System.Windows.Forms.TextBox tbPage;
         private System.Windows.Forms.TextBox tbPicture;
         private System.Windows.Forms.Splitter splitter1;
@@ -131,7 +131,7 @@ namespace WindowsApplication27
             this.PanelFiltr = new System.Windows.Forms.Panel();
             this.tbPicture = new System.Windows.Forms.TextBox();
             this.tbPage = new System.Windows.Forms.TextBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblPicture = new System.Windows.Forms.Label();
             this.lblPage = new System.Windows.Forms.Label();
             this.splitter1 = new System.Windows.Forms.Splitter();
             this.KBNRInfoMiddlePanel = new System.Windows.Forms.Panel();
@@ -280,7 +280,7 @@ namespace WindowsApplication27
             this.PanelFiltr.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("PanelFiltr.BackgroundImage")));
             this.PanelFiltr.Controls.Add(this.tbPicture);
             this.PanelFiltr.Controls.Add(this.tbPage);
-            this.PanelFiltr.Controls.Add(this.label1);
+            this.PanelFiltr.Controls.Add(this.lblPicture);
             this.PanelFiltr.Controls.Add(this.lblPage);
             this.PanelFiltr.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("PanelFiltr.Dock")));
             this.PanelFiltr.Enabled = ((bool)(resources.GetObject("PanelFiltr.Enabled")));
@@ -346,27 +346,27 @@ namespace WindowsApplication27
             this.tbPage.WordWrap = ((bool)(resources.GetObject("tbPage.WordWrap")));
             this.tbPage.Leave += new System.EventHandler(this.PageOrPictureChanged);
             // 
-            // label1
+            // lblPicture
             // 
-            this.label1.AccessibleDescription = resources.GetString("label1.AccessibleDescription");
-            this.label1.AccessibleName = resources.GetString("label1.AccessibleName");
-            this.label1.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("label1.Anchor")));
-            this.label1.AutoSize = ((bool)(resources.GetObject("label1.AutoSize")));
-            this.label1.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("label1.Dock")));
-            this.label1.Enabled = ((bool)(resources.GetObject("label1.Enabled")));
-            this.label1.Font = ((System.Drawing.Font)(resources.GetObject("label1.Font")));
-            this.label1.Image = ((System.Drawing.Image)(resources.GetObject("label1.Image")));
-            this.label1.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("label1.ImageAlign")));
-            this.label1.ImageIndex = ((int)(resources.GetObject("label1.ImageIndex")));
-            this.label1.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("label1.ImeMode")));
-            this.label1.Location = ((System.Drawing.Point)(resources.GetObject("label1.Location")));
-            this.label1.Name = "label1";
-            this.label1.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("label1.RightToLeft")));
-            this.label1.Size = ((System.Drawing.Size)(resources.GetObject("label1.Size")));
-            this.label1.TabIndex = ((int)(resources.GetObject("label1.TabIndex")));
-            this.label1.Text = resources.GetString("label1.Text");
-            this.label1.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("label1.TextAlign")));
-            this.label1.Visible = ((bool)(resources.GetObject("label1.Visible")));
+            this.lblPicture.AccessibleDescription = resources.GetString("lblPicture.AccessibleDescription");
+            this.lblPicture.AccessibleName = resources.GetString("lblPicture.AccessibleName");
+            this.lblPicture.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("lblPicture.Anchor")));
+            this.lblPicture.AutoSize = ((bool)(resources.GetObject("lblPicture.AutoSize")));
+            this.lblPicture.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("lblPicture.Dock")));
+            this.lblPicture.Enabled = ((bool)(resources.GetObject("lblPicture.Enabled")));
+            this.lblPicture.Font = ((System.Drawing.Font)(resources.GetObject("lblPicture.Font")));
+            this.lblPicture.Image = ((System.Drawing.Image)(resources.GetObject("lblPicture.Image")));
+            this.lblPicture.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblPicture.ImageAlign")));
+            this.lblPicture.ImageIndex = ((int)(resources.GetObject("lblPicture.ImageIndex")));
+            this.lblPicture.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("lblPicture.ImeMode")));
+            this.lblPicture.Location = ((System.Drawing.Point)(resources.GetObject("lblPicture.Location")));
+            this.lblPicture.Name = "lblPicture";
+            this.lblPicture.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("lblPicture.RightToLeft")));
+            this.lblPicture.Size = ((System.Drawing.Size)(resources.GetObject("lblPicture.Size")));
+            this.lblPicture.TabIndex = ((int)(resources.GetObject("lblPicture.TabIndex")));
+            this.lblPicture.Text = resources.GetString("lblPicture.Text");
+            this.lblPicture.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblPicture.TextAlign")));
+            this.lblPicture.Visible = ((bool)(resources.GetObject("lblPicture.Visible")));
             // 
             // lblPage
             // 
