@@ -874,7 +874,7 @@ namespace WindowsApplication27
         /// </summary>
         private void PageOrPictureChanged(object sender, System.EventArgs e)
         {
-            int tempPage = 0;
+            int newValue = 0;
             TextBox tb = (TextBox) sender;
 
             // An empty or blank box is treated as 0, so clearing the filter sets page or picture 0
@@ -886,18 +886,18 @@ namespace WindowsApplication27
             {
                 // Int32.Parse throws on non-digits or on values outside the Int32 range; the catch
                 // below handles that.
-                tempPage = Int32.Parse(tb.Text);
-                if (tb.Name.ToString() == tbPage.Name) // tbPage is changed 
+                newValue = Int32.Parse(tb.Text);
+                if (tb.Name == tbPage.Name) // tbPage is changed 
                 {
-                    currentPage = tempPage; // update current page
+                    currentPage = newValue; // update current page
                     // The field is already set on the line above, so the setter compares against
                     // previousPage, not against the old currentPage.
-                    this.CurrentListPage = tempPage;
+                    this.CurrentListPage = newValue;
                 }
                 else
                 {
-                    currentPicture = tempPage;
-                    this.CurrentListPicture = tempPage;
+                    currentPicture = newValue;
+                    this.CurrentListPicture = newValue;
                 }
             }
             catch (Exception ex) when (ex is FormatException || ex is OverflowException)
@@ -947,7 +947,7 @@ namespace WindowsApplication27
         {
             get
             {
-                return (currentListId);
+                return currentListId;
             }
             set
             {
@@ -1179,7 +1179,7 @@ namespace WindowsApplication27
             if (this.gbgKBNR.CurrentCell.RowIndex != gbgKBNR.Model.RowCount // pokud nejsem v nove radce gridu
                 && gbgKBNR[gbgKBNR.CurrentCell.RowIndex, 1].CellValue.ToString().Length != 0)
                 {
-                    // p ro Kbnr nastavit ID
+                    // pro Kbnr nastavit ID
                     attributeValue = SFUtils.GetCurrentGridRowColumn(gbgKBNR, "Kbnr") as string;
 
                     this.dsPnrDataShow.PnrList.Clear();
